@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace WpfMDI
+{
+    public partial class App : Application
+    {
+    }
+}
