@@ -8,6 +8,7 @@ namespace Infragistics.Windows.DataPresenter
     {
         public XamDataGrid()
         {
+            // Shows the records alone, with no extra row for a new one.
             this.CanUserAddRows = false;
         }
 

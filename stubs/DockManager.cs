@@ -137,7 +137,7 @@ namespace Infragistics.Windows.DockManager
 
         protected override void OnContextMenuOpening(ContextMenuEventArgs e)
         {
-            // A right click on the content of a pane that shows it below its header is not on the header.
+            // A right click on the pane's content, which a tab group also routes here, is not on its header.
             Visual content = this.Content as Visual;
             Visual source = e.OriginalSource as Visual;
             if (content != null && source != null && content.IsAncestorOf(source))
